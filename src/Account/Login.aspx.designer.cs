@@ -1,0 +1,11 @@
+namespace jalbeLia.Data.Account
+{
+    public partial class Login
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+        protected global::System.Web.UI.WebControls.Login Login1;
+
+        protected global::System.Web.UI.WebControls.HyperLink RegisterHyperLink;
+    }
+}
