@@ -1,0 +1,2 @@
+<%@ Control Language="C#" Inherits="System.Web.DynamicData.FieldTemplateUserControl" %>
+<%# FieldValue == null ? "" : (bool)FieldValue ? "Yes" : "No" %>
