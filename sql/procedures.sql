@@ -19,36 +19,38 @@ WHERE cc.ParentCourseId = @ParentCourseId
     WHERE s.School_SchoolId = @SchoolId)
 GO
 
--- A row per child course; ChildCourseCourseId is null for a course with none.
-CREATE PROCEDURE dbo.GetContentCourses @SchoolId int, @CoreContentCategoryId int AS
-SELECT DISTINCT c.CourseId, c.Name, cat.CoreContentCategory_CoreContentCategoryId AS corecontentcategoryid,
-    c.Description, cc.ChildCourseId AS ChildCourseCourseId
+-- Each school course at each school that offers it, once for each of its content categories.
+CREATE VIEW dbo.SchoolCourseOfferings AS
+SELECT s.School_SchoolId AS SchoolId, sc.SchoolCourseId, sc.GraduationReq,
+    cat.CoreContentCategory_CoreContentCategoryId AS CoreContentCategoryId, c.CourseId, c.Name, c.IsAdvanced, c.Description
 FROM dbo.SchoolCourses sc
 JOIN dbo.SchoolCourseSchools s ON s.SchoolCourse_SchoolCourseId = sc.SchoolCourseId
 JOIN dbo.SchoolCourseContentCategories cat ON cat.SchoolCourse_SchoolCourseId = sc.SchoolCourseId
 JOIN dbo.Courses c ON c.CourseId = sc.CourseId
-LEFT JOIN dbo.CourseChildCourses cc ON cc.ParentCourseId = c.CourseId
-WHERE s.School_SchoolId = @SchoolId AND cat.CoreContentCategory_CoreContentCategoryId = @CoreContentCategoryId
+GO
+
+-- A row per child course; ChildCourseCourseId is null for a course with none.
+CREATE PROCEDURE dbo.GetContentCourses @SchoolId int, @CoreContentCategoryId int AS
+SELECT DISTINCT o.CourseId, o.Name, o.CoreContentCategoryId AS corecontentcategoryid, o.Description, cc.ChildCourseId AS ChildCourseCourseId
+FROM dbo.SchoolCourseOfferings o
+LEFT JOIN dbo.CourseChildCourses cc ON cc.ParentCourseId = o.CourseId
+WHERE o.SchoolId = @SchoolId AND o.CoreContentCategoryId = @CoreContentCategoryId
 GO
 
 -- As GetContentCourses; @Grades is a comma-separated list of GradeId, null for any grade.
 CREATE PROCEDURE dbo.GetCoursesForScheduleWizard @SchoolId int, @CoreContentCategoryId int, @Grades nvarchar(max),
     @ExcludePrereqs bit, @OnlyAdvancedCourses bit AS
-SELECT DISTINCT cat.CoreContentCategory_CoreContentCategoryId AS CoreContentCategoryId, c.CourseId, c.Name,
-    c.IsAdvanced, c.Description, cc.ChildCourseId AS ChildCourseCourseId
-FROM dbo.SchoolCourses sc
-JOIN dbo.SchoolCourseSchools s ON s.SchoolCourse_SchoolCourseId = sc.SchoolCourseId
-JOIN dbo.SchoolCourseContentCategories cat ON cat.SchoolCourse_SchoolCourseId = sc.SchoolCourseId
-JOIN dbo.Courses c ON c.CourseId = sc.CourseId
-LEFT JOIN dbo.CourseChildCourses cc ON cc.ParentCourseId = c.CourseId
-WHERE s.School_SchoolId = @SchoolId AND cat.CoreContentCategory_CoreContentCategoryId = @CoreContentCategoryId
+SELECT DISTINCT o.CoreContentCategoryId, o.CourseId, o.Name, o.IsAdvanced, o.Description, cc.ChildCourseId AS ChildCourseCourseId
+FROM dbo.SchoolCourseOfferings o
+LEFT JOIN dbo.CourseChildCourses cc ON cc.ParentCourseId = o.CourseId
+WHERE o.SchoolId = @SchoolId AND o.CoreContentCategoryId = @CoreContentCategoryId
   AND (@Grades IS NULL OR EXISTS (SELECT 1 FROM dbo.SchoolCourseGrades g
-    WHERE g.SchoolCourse_SchoolCourseId = sc.SchoolCourseId
+    WHERE g.SchoolCourse_SchoolCourseId = o.SchoolCourseId
       AND ',' + REPLACE(@Grades, ' ', '') + ',' LIKE '%,' + CAST(g.Grade_GradeId AS nvarchar(11)) + ',%'))
   AND (ISNULL(@ExcludePrereqs, 0) = 0
-    OR (NOT EXISTS (SELECT 1 FROM dbo.SchoolCoursePrereqs p WHERE p.SchoolCourse_SchoolCourseId = sc.SchoolCourseId)
-      AND NOT EXISTS (SELECT 1 FROM dbo.SchoolCoursePrereqContentCategories p WHERE p.SchoolCourse_SchoolCourseId = sc.SchoolCourseId)))
-  AND (ISNULL(@OnlyAdvancedCourses, 0) = 0 OR c.IsAdvanced = 1)
+    OR (NOT EXISTS (SELECT 1 FROM dbo.SchoolCoursePrereqs p WHERE p.SchoolCourse_SchoolCourseId = o.SchoolCourseId)
+      AND NOT EXISTS (SELECT 1 FROM dbo.SchoolCoursePrereqContentCategories p WHERE p.SchoolCourse_SchoolCourseId = o.SchoolCourseId)))
+  AND (ISNULL(@OnlyAdvancedCourses, 0) = 0 OR o.IsAdvanced = 1)
 GO
 
 -- The school's courses that count toward the endorsement, and toward a rule of the option when one is given.
@@ -77,10 +79,7 @@ GO
 
 -- A row for each content category of each school course that is a graduation requirement.
 CREATE PROCEDURE dbo.GetGradRequirementsForWizard @SchoolId int AS
-SELECT DISTINCT cat.CoreContentCategory_CoreContentCategoryId AS CoreContentCategoryId, c.CourseId, c.Name, c.IsAdvanced
-FROM dbo.SchoolCourses sc
-JOIN dbo.SchoolCourseSchools s ON s.SchoolCourse_SchoolCourseId = sc.SchoolCourseId
-JOIN dbo.SchoolCourseContentCategories cat ON cat.SchoolCourse_SchoolCourseId = sc.SchoolCourseId
-JOIN dbo.Courses c ON c.CourseId = sc.CourseId
-WHERE s.School_SchoolId = @SchoolId AND sc.GraduationReq = 1
+SELECT DISTINCT CoreContentCategoryId, CourseId, Name, IsAdvanced
+FROM dbo.SchoolCourseOfferings
+WHERE SchoolId = @SchoolId AND GraduationReq = 1
 GO
