@@ -37,7 +37,7 @@ namespace jalbeLia.Data.Tests
 
         static string Describe(string name, Type type)
         {
-            return name.ToLowerInvariant() + ":" + (Nullable.GetUnderlyingType(type) ?? type).Name;
+            return name + ":" + (Nullable.GetUnderlyingType(type) ?? type).Name;
         }
 
         [Fact]
@@ -63,7 +63,7 @@ namespace jalbeLia.Data.Tests
                 foreach (var call in calls)
                 {
                     var function = container.FunctionImports.Single(f => f.Name == call.Name);
-                    Assert.Equal(call.GetParameters().Select(p => Describe(p.Name, p.ParameterType)),
+                    Assert.Equal(call.GetParameters().Select(p => Describe(char.ToUpperInvariant(p.Name[0]) + p.Name.Substring(1), p.ParameterType)),
                         function.Parameters.Select(p => Describe(p.Name, ((PrimitiveType)p.TypeUsage.EdmType).ClrEquivalentType)));
                     var result = (ComplexType)((CollectionType)function.ReturnParameter.TypeUsage.EdmType).TypeUsage.EdmType;
                     var clrResult = call.ReturnType.GetGenericArguments()[0];
