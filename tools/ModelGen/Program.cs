@@ -30,12 +30,12 @@ namespace jalbeLia.Data.ModelGen
         static void Main(string[] args)
         {
             string context = File.ReadAllText(args[0]), output = args[1];
-            Func<string, Type> entityClass = name => typeof(Course).Assembly.GetType(typeof(Course).Namespace + "." + name, true);
+            Func<string, Type> namedClass = name => typeof(Course).Assembly.GetType(typeof(Course).Namespace + "." + name, true);
             var builder = new DbModelBuilder();
             builder.Conventions.Remove<OneToManyCascadeDeleteConvention>();
             builder.Conventions.Remove<ManyToManyCascadeDeleteConvention>();
             foreach (Match set in Regex.Matches(context, @"DbSet<(\w+)>"))
-                builder.RegisterEntityType(entityClass(set.Groups[1].Value));
+                builder.RegisterEntityType(namedClass(set.Groups[1].Value));
             builder.Entity<EndorsementOptionRule>().HasKey(r => r.EndorsementOptionRulesId);
             builder.Entity<DistrictCourse>().HasKey(d => new { d.DistrictId, d.CourseId });
             builder.Entity<EndorsementOptionCourse>().HasKey(c => new { c.CourseId, c.EndorsementOptionRulesId });
@@ -75,7 +75,7 @@ namespace jalbeLia.Data.ModelGen
                 var parameters = Regex.Matches(call, @"new ObjectParameter\(""(\w+)"", typeof\((\w+)\)\)").Cast<Match>()
                     .Select(p => new { Name = p.Groups[1].Value, Type = Types[Keywords[p.Groups[2].Value]] }).ToList();
                 csdl.Add(new XElement(c + "ComplexType", new XAttribute("Name", result),
-                    entityClass(result).GetProperties().Select(p => new XElement(c + "Property",
+                    namedClass(result).GetProperties().Select(p => new XElement(c + "Property",
                         new XAttribute("Name", p.Name), new XAttribute("Type", Types[Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType][0]),
                         new XAttribute("Nullable", !p.PropertyType.IsValueType || Nullable.GetUnderlyingType(p.PropertyType) != null)))));
                 container.Add(new XElement(c + "FunctionImport", new XAttribute("Name", name),
