@@ -64,9 +64,13 @@ namespace jalbeLia.Data
             // Customize the display based on the District.
             if (DistrictId != -1)
             {
-                var district = new jalbeLiaTexasEntities().Districts
+                District district;
+                using (var context = new jalbeLiaTexasEntities())
+                {
+                    district = context.Districts
                                     .Where(x => x.DistrictId == DistrictId)
                                     .FirstOrDefault();
+                }
 
                 if (district != null)
                 {
