@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Site.Master" CodeBehind="_default.aspx.cs" Inherits="jalbeLia.Data._Default" %>
+<%@ Page Language="C#" MasterPageFile="~/Site.Master" CodeBehind="Default.aspx.cs" Inherits="jalbeLia.Data._Default" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManagerProxy ID="ScriptManagerProxy1" runat="server" />
     <h2 id="titleText" runat="server">My tables</h2>
