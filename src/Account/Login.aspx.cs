@@ -15,10 +15,10 @@ namespace jalbeLia.Data.Account
         {
             RegisterHyperLink.NavigateUrl= "Register";
             // Very minor improvement to hint user to the right spot
-            string s = HttpUtility.UrlEncode(this.Request.QueryString["ReturnUrl"]);
+            string returnUrl = HttpUtility.UrlEncode(this.Request.QueryString["ReturnUrl"]);
             // Encoding keeps the return address's own ? and & from splitting the Register query.
-            if (!string.IsNullOrEmpty(s))
-                RegisterHyperLink.NavigateUrl += "?ReturnUrl=" + s;
+            if (!string.IsNullOrEmpty(returnUrl))
+                RegisterHyperLink.NavigateUrl += "?ReturnUrl=" + returnUrl;
         }
     }
 }
