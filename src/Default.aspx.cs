@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
-using System.Configuration;
 using System.Linq;
 using System.Web;
 using System.Web.Security;
@@ -47,7 +46,8 @@ namespace jalbeLia.Data
         /// <param name="e"></param>
         /// <remarks>
         /// The menu variable is the grid that will be displayed on this
-        /// aspx.cs webform./// </remarks>
+        /// aspx.cs webform.
+        /// </remarks>
         protected void Page_Load(object sender, EventArgs e)
         {
             IList list = Global.DefaultModel.VisibleTables;
